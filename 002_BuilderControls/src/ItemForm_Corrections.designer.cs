@@ -1,0 +1,8 @@
+using Configurator;
+
+namespace BuilderControls
+{
+    partial class ItemForm
+    {
+    }
+}
