@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using ConfiguratorProfileLib;
 using BuilderControls;
 using Configurator;
+using Item = ConfiguratorProfileLib.Item;
 
 namespace BuilderControls
 {

@@ -10,6 +10,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ConfiguratorProfileLib;
 using Configurator;
+using Item = ConfiguratorProfileLib.Item;
 
 namespace BuilderControls
 {

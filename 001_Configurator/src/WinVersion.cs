@@ -1,0 +1,68 @@
+using System;
+using Microsoft.Win32;
+
+namespace WindowsInfo
+{
+    /// <summary>
+    /// The running Windows' name, edition, service pack and build, read once when the instance is
+    /// made from HKLM\SOFTWARE\Microsoft\Windows NT\CurrentVersion. A missing key or value reads
+    /// as an empty string.
+    /// </summary>
+    public class WinVersion
+    {
+        private const string CurrentVersionKey = @"SOFTWARE\Microsoft\Windows NT\CurrentVersion";
+
+        private readonly string _name;
+        private readonly string _edition;
+        private readonly string _servicePack;
+        private readonly string _version;
+        private readonly string _build;
+
+        public WinVersion()
+        {
+            using (RegistryKey key = Registry.LocalMachine.OpenSubKey(CurrentVersionKey))
+            {
+                string productName = Read(key, "ProductName");
+                _edition = Read(key, "EditionID");
+                _servicePack = Read(key, "CSDVersion");
+                _version = Read(key, "CurrentVersion");
+                _build = Read(key, "CurrentBuild");
+                // ProductName carries the edition at its end ("Windows 7 Professional"); the name
+                // is what stands before it ("Windows 7").
+                _name = _edition.Length > 0 && productName.EndsWith(" " + _edition, StringComparison.OrdinalIgnoreCase)
+                            ? productName.Substring(0, productName.Length - _edition.Length - 1)
+                            : productName;
+            }
+        }
+
+        public string Name
+        {
+            get { return _name; }
+        }
+
+        public string Edition
+        {
+            get { return _edition; }
+        }
+
+        public string ServicePack
+        {
+            get { return _servicePack; }
+        }
+
+        public string Version
+        {
+            get { return _version; }
+        }
+
+        public string Build
+        {
+            get { return _build; }
+        }
+
+        private static string Read(RegistryKey key, string valueName)
+        {
+            return key == null ? string.Empty : Convert.ToString(key.GetValue(valueName));
+        }
+    }
+}
