@@ -111,8 +111,8 @@ namespace BuilderControls
         /// <summary>
         /// If the clicked node is a test, climbs to its parent so the new test goes to the owning
         /// condition or signature; any tag that is not a Condition is treated as a SignatureType.
-        /// The test is appended to the object tagged on that node, and the tree is then rebuilt
-        /// from _item's collection.
+        /// The test is appended to the object tagged on that node; the tree is then rolled up into
+        /// _item's collection, so tests saved in the tree stay, and redrawn from it.
         /// </summary>
         public void AddTestToSelected(int testType)
         {
@@ -123,14 +123,14 @@ namespace BuilderControls
             {
                 var cond = _selectedMenuItem.Tag as Condition;
                 AddCondTest(ref cond, testType, string.Empty);
-                Rollup_CondTests(_selectedMenuItem);
+                Rollup_ItemConditions();
                 PopulateConditions();
             }
             else
             {
                 var sig = _selectedMenuItem.Tag as SignatureType;
                 AddSigTest(ref sig, testType, string.Empty);
-                Rollup_SigTests(_selectedMenuItem);
+                Rollup_ItemSignatures();
                 PopulateSignatures();
             }
         }

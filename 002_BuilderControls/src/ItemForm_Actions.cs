@@ -228,27 +228,30 @@ namespace BuilderControls
         /// <summary>
         /// The parent is captured before Remove, which detaches the node and clears its Parent. The
         /// option tag is then replaced by the Option that Rollup_Actions builds from the remaining
-        /// child nodes.
+        /// child nodes, which keeps the old option's description.
         /// </summary>
         private void mi_ActionDelete_Click(object sender, EventArgs e)
         {
             TreeNode temp = this._selectedMenuItem.Parent;
+            string description = ((Option)temp.Tag).Description;
             _selectedMenuItem.Remove();
 
             temp.Tag = Rollup_Actions(temp);
+            ((Option)temp.Tag).Description = description;
             PopulateActions(((Option)temp.Tag).ActionCol, temp);
             CorrectionsRefreshDisplay();
         }
 
         /// <summary>
-        /// Appends an empty step-0 action to the option tagged on the clicked node, then rebuilds
-        /// the whole tree from _item.Correction.
+        /// Appends an empty step-0 action to the option tagged on the clicked node, then rolls the
+        /// tree up into _item.Correction, so updated options stay, and rebuilds it from there.
         /// </summary>
         private void mi_AddActions_Click(object sender, EventArgs e)
         {
             var opt = (Option)_selectedMenuItem.Tag;
             AddOptionAction(ref opt, 0, string.Empty);
             _selectedMenuItem.Tag = opt;
+            Rollup_Corrections();
             PopulateCorrections();
         }
 
@@ -267,6 +270,8 @@ namespace BuilderControls
             if (_item.Correction == null)
                 _item.Correction = new Correction("Correction");
 
+            // The tree is rolled up first, so options updated in it stay.
+            Rollup_Corrections();
             _item.Correction.OptionCol.Add(opt);
             PopulateCorrections();
         }

@@ -23,13 +23,14 @@ namespace BuilderControls
 
         /// <summary>
         /// Adds a condition holding one test of the given type and check text, creating the item if
-        /// needed, then redraws the tree.
+        /// needed; the tree is rolled up first, so tests saved in it stay, then redrawn.
         /// </summary>
         public void AddCondition(int conType, string check)
         {
             Condition cond = new Condition("Condition");
             AddCondTest(ref cond, conType, check);
             if(_item==null) _item=new Item("Item");
+            Rollup_ItemConditions();
             _item.ConditionCol.Add(cond);
             PopulateConditions();
         }

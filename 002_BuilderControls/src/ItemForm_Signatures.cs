@@ -25,13 +25,14 @@ namespace BuilderControls
 
         /// <summary>
         /// Adds a signature holding one test of the given type and check text, creating the item if
-        /// needed, then redraws the tree.
+        /// needed; the tree is rolled up first, so tests saved in it stay, then redrawn.
         /// </summary>
         public void AddSignature(int sigType, string check)
         {
             SignatureType sig = new SignatureType("Signature");
             AddSigTest(ref sig, sigType, check);
             if (_item == null) _item = new Item("Item");
+            Rollup_ItemSignatures();
             _item.SignatureCol.Add(sig);
             PopulateSignatures();
         }
