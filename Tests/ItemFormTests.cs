@@ -125,6 +125,20 @@ namespace Configurator.Tests
         }
 
         [Fact]
+        public void ClearEmptiesTheItemAndEveryTab()
+        {
+            F<TextBox>("tb_ItemName").Text = "Spooler";
+            Tab("tp_ItemConditions");
+            Menu(Cnd, null, "mi_AddCondition");
+
+            _form.Clear();
+
+            Assert.Empty(F<TreeView>(Cnd).Nodes);
+            Assert.Equal(string.Empty, Data.Name.Text);
+            Assert.Empty(Data.ConditionCol);
+        }
+
+        [Fact]
         public void LinksAreAddedLoadedSavedAndDeleted()
         {
             Tab("tp_ItemLinks");
