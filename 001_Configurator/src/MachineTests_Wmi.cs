@@ -196,8 +196,7 @@ namespace Configurator
         {
             return StatRows(tp, () => tp.Check.Split(',')
                                           .Select(entry => entry.Trim())
-                                          .SelectMany(entry => WmiValues(entry).Select(value => Row(entry, value)))
-                                          .ToList());
+                                          .SelectMany(entry => WmiValues(entry).Select(value => Row(entry, value))));
         }
 
         public static TestParameters DeviceCount(TestParameters tp)
@@ -243,8 +242,7 @@ namespace Configurator
         {
             return StatRows(tp, () => Wmi(scope, query)
                                           .SelectMany(instance => instance.Properties.Cast<PropertyData>())
-                                          .Select(property => Row(property.Name, WmiText(property.Value)))
-                                          .ToList());
+                                          .Select(property => Row(property.Name, WmiText(property.Value))));
         }
 
         /// <summary>
@@ -275,7 +273,15 @@ namespace Configurator
         private static IEnumerable<decimal> WmiNumbers(string wmiClass, string property, string where = "")
         {
             return Wmi(Cimv2, "SELECT " + property + " FROM " + wmiClass + where)
-                .Select(instance => Convert.ToDecimal(instance[property], CultureInfo.InvariantCulture));
+                .Select(instance => WmiNumber(instance, property));
+        }
+
+        /// <summary>
+        /// A missing value reads as 0.
+        /// </summary>
+        private static decimal WmiNumber(ManagementBaseObject instance, string property)
+        {
+            return Convert.ToDecimal(instance[property], CultureInfo.InvariantCulture);
         }
 
         private static string WmiMax(string wmiClass, string property)
@@ -295,8 +301,10 @@ namespace Configurator
 
         private static string HyperThreadingState()
         {
-            return WmiNumbers("Win32_Processor", "NumberOfLogicalProcessors").Sum()
-                   > WmiNumbers("Win32_Processor", "NumberOfCores").Sum()
+            List<ManagementBaseObject> processors =
+                Wmi(Cimv2, "SELECT NumberOfCores, NumberOfLogicalProcessors FROM Win32_Processor");
+            return processors.Sum(processor => WmiNumber(processor, "NumberOfLogicalProcessors"))
+                   > processors.Sum(processor => WmiNumber(processor, "NumberOfCores"))
                        ? Enabled
                        : "Disabled";
         }
