@@ -15,12 +15,6 @@ namespace ConfiguratorProfileLib
             _elementName = elementName;
         }
 
-        /// <summary>The name of the element this object is written as.</summary>
-        public string ElementName
-        {
-            get { return _elementName; }
-        }
-
         /// <summary>Returns the object as one indented XML element, without a declaration.</summary>
         public string ToXml()
         {
