@@ -180,6 +180,8 @@ namespace Configurator.Tests
             Assert.Equal(@"C:\x.exe", test.Check);
             Assert.True(test.Negate);
             Assert.Equal(2, Data.ConditionCol[0].TestCol.Count);
+            Menu(Cnd, Node(Cnd, 0, 1), "mi_AddConditionTest");
+            Assert.Equal(3, Data.ConditionCol[0].TestCol.Count);
             Assert.Equal(Color.DarkRed, Node(Cnd, 0, 0).BackColor);
             Assert.Equal(Color.White, Node(Cnd, 0, 0).ForeColor);
             Assert.StartsWith("AND Test: ", Node(Cnd, 0, 1).Text);
@@ -193,7 +195,7 @@ namespace Configurator.Tests
             Assert.Equal("OR Condition", Node(Cnd, 1).Text);
 
             Menu(Cnd, Node(Cnd, 0, 1), "mi_DeleteConditionTest");
-            Assert.Single(Data.ConditionCol[0].TestCol);
+            Assert.Equal(2, Data.ConditionCol[0].TestCol.Count);
             Menu(Cnd, Node(Cnd, 0), "mi_DeleteCondition");
             Assert.Single(Data.ConditionCol);
             Assert.Null(Data.ConditionCol[0].TestCol[0].Negate);
@@ -262,7 +264,9 @@ namespace Configurator.Tests
             Assert.True(back.Negate);
             Assert.Equal("TYPE: 5   DATA: d   CHECK: c  VALUE: v  NEGATE: True", testForm.Print());
             testForm.SetFromTest(new TestA { Type = TypeA.n5, Negate = false });
-            Assert.Null(testForm.TestFromForm().Negate);
+            TestA withoutValue = testForm.TestFromForm();
+            Assert.Null(withoutValue.Negate);
+            Assert.Null(withoutValue.Value);
 
             URLType original = new URLType { Description = "old", PrimitiveValue = "http://a", Type = Kind.HTTP };
             linkForm.LinkData = original;

@@ -63,7 +63,7 @@ namespace Configurator.Tests
 
             Assert.Equal(@"C:\App\x.exe", copy.Check);
             Assert.Equal(@"E:\Other\x.exe", source.Check);
-            Assert.Null(copy.DbPort);
+            Assert.Equal("1433", copy.DbPort);
             Assert.Null(copy.ActualValue);
         }
 

@@ -35,8 +35,8 @@ namespace Configurator
         private List<ProcessResult> _results; 
 
         /// <summary>
-        /// Copies from tp into this instance, despite the name. ActualValue, DbPort and Results are
-        /// not copied, so they keep whatever this instance already had.
+        /// Copies from tp into this instance, despite the name. ActualValue and Results are not
+        /// copied, so they keep whatever this instance already had.
         /// </summary>
         public void CopyTo(TestParameters tp)
         {
@@ -56,6 +56,7 @@ namespace Configurator
             Data = tp.Data;
             Value = tp.Value;
             DbHost = tp.DbHost;
+            DbPort = tp.DbPort;
             DbCatalog = tp.DbCatalog;
             DbUser = tp.DbUser;
             DbPass = tp.DbPass;

@@ -4,9 +4,9 @@ using Microsoft.Win32;
 namespace WindowsInfo
 {
     /// <summary>
-    /// The running Windows' name, edition, service pack and build, read once when the instance is
-    /// made from HKLM\SOFTWARE\Microsoft\Windows NT\CurrentVersion. A missing key or value reads
-    /// as an empty string.
+    /// The running Windows' name, edition and service pack, read once when the instance is made
+    /// from HKLM\SOFTWARE\Microsoft\Windows NT\CurrentVersion. A missing key or value reads as an
+    /// empty string.
     /// </summary>
     public class WinVersion
     {
@@ -15,8 +15,6 @@ namespace WindowsInfo
         private readonly string _name;
         private readonly string _edition;
         private readonly string _servicePack;
-        private readonly string _version;
-        private readonly string _build;
 
         public WinVersion()
         {
@@ -25,8 +23,6 @@ namespace WindowsInfo
                 string productName = Read(key, "ProductName");
                 _edition = Read(key, "EditionID");
                 _servicePack = Read(key, "CSDVersion");
-                _version = Read(key, "CurrentVersion");
-                _build = Read(key, "CurrentBuild");
                 // ProductName carries the edition at its end ("Windows 7 Professional"); the name
                 // is what stands before it ("Windows 7").
                 _name = _edition.Length > 0 && productName.EndsWith(" " + _edition, StringComparison.OrdinalIgnoreCase)
@@ -48,16 +44,6 @@ namespace WindowsInfo
         public string ServicePack
         {
             get { return _servicePack; }
-        }
-
-        public string Version
-        {
-            get { return _version; }
-        }
-
-        public string Build
-        {
-            get { return _build; }
         }
 
         private static string Read(RegistryKey key, string valueName)

@@ -122,11 +122,13 @@ namespace BuilderControls
         }
 
         /// <summary>
-        /// Appends an empty type-0 test to the condition tagged on the clicked node and redraws
-        /// only that node's children.
+        /// Appends an empty type-0 test to the condition tagged on the clicked node, or on its
+        /// parent when a test was clicked, and redraws only that node's children.
         /// </summary>
         private void mi_AddConditionTest_Click(object sender, EventArgs e)
         {
+            if (_selectedMenuItem.Tag.GetType() == typeof(TestA))
+                _selectedMenuItem = _selectedMenuItem.Parent;
             Condition opt = (Condition)_selectedMenuItem.Tag;
             AddCondTest(ref opt, 0, string.Empty);
             _selectedMenuItem.Tag = opt;

@@ -132,10 +132,14 @@ namespace BuilderControls
                 TestType = Convert.ToInt32(Enumerations.TypeAToString(testData.Type));
                 TestCheck = testData.Check;
                 TestData = testData.Data;
-                // A null Value leaves the value box holding whatever it had before.
+                // A null Value empties the value box.
                 if( testData.Value != null)
                 {
                     TestValue = testData.Value.Text;
+                }
+                else
+                {
+                    TestValue = string.Empty;
                 }
 
                 if(testData.Negate.HasValue)
