@@ -143,6 +143,8 @@ namespace Configurator.Tests
         {
             Tab("tp_ItemLinks");
             ListView list = F<ListView>("lv_ItemLinks");
+            LinkForm linkForm = F<LinkForm>("linkForm1");
+            Click(linkForm, "btn_AddDocumentLink");
             RightClick(list);
             F<ToolStripMenuItem>("mi_AddLink").PerformClick();
             URLType added = Data.Links.URLCol.Single();
@@ -150,7 +152,6 @@ namespace Configurator.Tests
             Assert.Equal("New Link Description", added.Description);
 
             list.Items[0].Selected = true;
-            LinkForm linkForm = F<LinkForm>("linkForm1");
             Assert.Equal("New Link Description", Get<TextBox>(linkForm, "tb_DocumentDescript").Text);
             Get<TextBox>(linkForm, "tb_DocumentDescript").Text = "Manual";
             Get<TextBox>(linkForm, "tb_DocumentUrl").Text = @"\\server\manual.pdf";
@@ -161,9 +162,18 @@ namespace Configurator.Tests
             Assert.Equal("Manual", saved.Description);
             Assert.Equal(@"\\server\manual.pdf", saved.PrimitiveValue);
 
-            list.Items[0].Selected = true;
-            RightClick(list, list.Items[0].Bounds);
-            F<ToolStripMenuItem>("mi_DeleteLink").PerformClick();
+            // Save after deleting the selected link neither overwrites the link that moves into
+            // its row nor, once no link is left, throws.
+            RightClick(list);
+            F<ToolStripMenuItem>("mi_AddLink").PerformClick();
+            for (int left = 1; left >= 0; left--)
+            {
+                list.Items[0].Selected = true;
+                RightClick(list, list.Items[0].Bounds);
+                F<ToolStripMenuItem>("mi_DeleteLink").PerformClick();
+                Click(linkForm, "btn_AddDocumentLink");
+                Assert.Equal(left, Data.Links?.URLCol.Count(l => l.Description == "New Link Description") ?? 0);
+            }
             Assert.Null(Data.Links);
         }
 
@@ -172,6 +182,7 @@ namespace Configurator.Tests
         {
             Tab("tp_ItemConditions");
             Menu(Cnd, null, "mi_AddCondition");
+            Click(F<TestForm>("testForm1"), "button1");
             Menu(Cnd, Node(Cnd, 0), "mi_AddConditionTest");
             SaveTest(Cnd, Node(Cnd, 0, 0), "testForm1", 2, @"C:\x.exe", true);
 
@@ -190,12 +201,18 @@ namespace Configurator.Tests
             Assert.Equal(@"C:\x.exe", Get<TextBox>(F<TestForm>("testForm1"), "tb_TestCheck").Text);
             Assert.True(Get<CheckBox>(F<TestForm>("testForm1"), "cb_TypeNegate").Checked);
 
+            // A save after the tree is redrawn still reaches the selected test.
+            Get<TextBox>(F<TestForm>("testForm1"), "tb_TestCheck").Text = "kept";
             Menu(Cnd, null, "mi_AddCondition");
+            Click(F<TestForm>("testForm1"), "button1");
+            Assert.Equal("kept", Data.ConditionCol[0].TestCol[0].Check);
             Assert.Equal("Condition", Node(Cnd, 0).Text);
             Assert.Equal("OR Condition", Node(Cnd, 1).Text);
 
-            Menu(Cnd, Node(Cnd, 0, 1), "mi_DeleteConditionTest");
-            Assert.Equal(2, Data.ConditionCol[0].TestCol.Count);
+            // A save after the selected test is deleted writes nowhere.
+            Menu(Cnd, Node(Cnd, 0, 2), "mi_DeleteConditionTest");
+            Click(F<TestForm>("testForm1"), "button1");
+            Assert.Equal(new[] { "kept", "" }, Data.ConditionCol[0].TestCol.Select(t => t.Check).ToArray());
             Menu(Cnd, Node(Cnd, 0), "mi_DeleteCondition");
             Assert.Single(Data.ConditionCol);
             Assert.Null(Data.ConditionCol[0].TestCol[0].Negate);
@@ -206,6 +223,7 @@ namespace Configurator.Tests
         {
             Tab("tp_ItemSignatures");
             Menu(Sig, null, "addSignatureToolStripMenuItem");
+            Click(F<TestForm>("testForm2"), "button1");
             Menu(Sig, Node(Sig, 0), "addTestToolStripMenuItem");
             SaveTest(Sig, Node(Sig, 0, 1), "testForm2", 7, "spooler", false);
             TestA test = Data.SignatureCol[0].TestCol[1];
@@ -216,12 +234,26 @@ namespace Configurator.Tests
             Assert.Equal("spooler", Data.SignatureCol[0].TestCol.Single().Check);
             Menu(Sig, Node(Sig, 0), "deleteSignatureToolStripMenuItem");
             Assert.Empty(Data.SignatureCol);
+
+            // A save after the tree is redrawn still reaches the selected test, and after the
+            // selected test is deleted writes nowhere.
+            Menu(Sig, null, "addSignatureToolStripMenuItem");
+            SaveTest(Sig, Node(Sig, 0, 0), "testForm2", 6, "first", false);
+            Get<TextBox>(F<TestForm>("testForm2"), "tb_TestCheck").Text = "kept";
+            Menu(Sig, null, "addSignatureToolStripMenuItem");
+            Click(F<TestForm>("testForm2"), "button1");
+            Assert.Equal("kept", Data.SignatureCol[0].TestCol.Single().Check);
+            Menu(Sig, Node(Sig, 0), "addTestToolStripMenuItem");
+            Menu(Sig, Node(Sig, 0, 1), "deleteTestToolStripMenuItem");
+            Click(F<TestForm>("testForm2"), "button1");
+            Assert.Equal("kept", Data.SignatureCol[0].TestCol.Single().Check);
         }
 
         [Fact]
         public void CorrectionsAndActionsAreAddedUpdatedSortedAndDeleted()
         {
             Tab("tp_ItemCorrections");
+            Click(_form, "btn_UpdateDescription");
             Menu(Cor, null, "mi_CorrectionAdd");
             Option option = Data.Correction.OptionCol.Single();
             Assert.Equal(0, option.ActionCol.Single().Step);
@@ -229,6 +261,9 @@ namespace Configurator.Tests
             Assert.Equal(2, Data.Correction.OptionCol[0].ActionCol.Count);
 
             F<TreeView>(Cor).SelectedNode = Node(Cor, 0, 0);
+            F<TextBox>("tb_ActionStep").Text = "two";
+            Click(_form, "btn_UpdateAction");
+            Assert.Equal(new int?[] { 0, 0 }, Data.Correction.OptionCol[0].ActionCol.Select(a => a.Step).ToArray());
             F<TextBox>("tb_ActionStep").Text = "5";
             F<TextBox>("tb_ActionBody").Text = "Restart the spooler";
             Click(_form, "btn_UpdateAction");
@@ -247,6 +282,18 @@ namespace Configurator.Tests
             Assert.Equal(5, Data.Correction.OptionCol[0].ActionCol.Single().Step);
             Menu(Cor, Node(Cor, 0), "mi_CorrectionDelete");
             Assert.Empty(Data.Correction.OptionCol);
+
+            // After the tree is redrawn, updates still reach the option; after its last action is
+            // deleted, Update Action no longer edits that action.
+            Menu(Cor, null, "mi_CorrectionAdd");
+            Menu(Cor, Node(Cor, 0), "mi_ActionAdd");
+            F<TextBox>("tb_OptionDescription").Text = "Fixed";
+            Click(_form, "btn_UpdateDescription");
+            Assert.Equal("Option: Fixed", Node(Cor, 0).Text);
+            Menu(Cor, Node(Cor, 0, 1), "mi_ActionDelete");
+            Click(_form, "btn_UpdateAction");
+            Assert.Equal("Fixed", Data.Correction.OptionCol.Single().Description);
+            Assert.Single(Data.Correction.OptionCol[0].ActionCol);
         }
 
         [Fact]

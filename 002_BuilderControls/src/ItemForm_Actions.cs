@@ -18,7 +18,7 @@ namespace BuilderControls
         /// <summary>
         /// _activeNodeIndex, _activeNodeRoot and _activeNode are set by SetActiveNodes;
         /// UpdateAction, UpdateDescription and RefreshAfterUpdate use them to reach the node being
-        /// edited.
+        /// edited, and PopulateCorrections moves them to the edited option's redrawn node.
         /// </summary>
         private int _activeNodeIndex;
         private TreeNode _activeNodeRoot;
@@ -88,16 +88,18 @@ namespace BuilderControls
 
         /// <summary>
         /// UpdateAction must write the boxes into the action before RefreshAfterUpdate rebuilds the
-        /// option from the child node tags.
+        /// option from the child node tags. Both buttons do nothing until a node is selected.
         /// </summary>
         private void btn_UpdateAction_Click(object sender, EventArgs e)
         {
+            if (_activeNodeRoot == null) return;
             UpdateAction();
             RefreshAfterUpdate();
         }
 
         private void btn_UpdateDescription_Click(object sender, EventArgs e)
         {
+            if (_activeNodeRoot == null) return;
             UpdateDescription();
             RefreshAfterUpdate();
         }
@@ -228,7 +230,8 @@ namespace BuilderControls
         /// <summary>
         /// The parent is captured before Remove, which detaches the node and clears its Parent. The
         /// option tag is then replaced by the Option that Rollup_Actions builds from the remaining
-        /// child nodes, which keeps the old option's description.
+        /// child nodes, which keeps the old option's description. The option is then selected, so
+        /// the step fields no longer edit the deleted action.
         /// </summary>
         private void mi_ActionDelete_Click(object sender, EventArgs e)
         {
@@ -240,6 +243,7 @@ namespace BuilderControls
             ((Option)temp.Tag).Description = description;
             PopulateActions(((Option)temp.Tag).ActionCol, temp);
             CorrectionsRefreshDisplay();
+            tv_Corrections.SelectedNode = temp;
         }
 
         /// <summary>
@@ -300,6 +304,12 @@ namespace BuilderControls
                 TreeNode node = new TreeNode() { Tag = object1, Text = "Option: " + object1.Description };
                 int index = tv_Corrections.Nodes.Add(node);
                 PopulateActions(object1.ActionCol, tv_Corrections.Nodes[index]);
+                // The option being edited stays the one that the boxes update, as if selected.
+                if (_activeNodeRoot != null && _activeNodeRoot.Tag == object1)
+                {
+                    SetActiveNodes(node);
+                    DisableStepFields();
+                }
             }
             CorrectionsRefreshDisplay();
         }
@@ -343,13 +353,14 @@ namespace BuilderControls
 
         private void UpdateAction()
         {
-            // An empty step box counts as 0 and is written back into the box; Convert.ToInt32
-            // throws on non-numeric text such as "two" or on values beyond Int32.
+            // An empty step box counts as 0 and is written back into the box; non-numeric text
+            // such as "two", or a value beyond Int32, leaves the action unchanged.
             if (string.IsNullOrEmpty(tb_ActionStep.Text))
                 tb_ActionStep.Text = "0";
 
-            ((Action)_activeNodeRoot.Nodes[_activeNodeIndex].Tag).Step = 
-                                                    Convert.ToInt32(tb_ActionStep.Text);
+            int step;
+            if (!int.TryParse(tb_ActionStep.Text, out step)) return;
+            ((Action)_activeNodeRoot.Nodes[_activeNodeIndex].Tag).Step = step;
 
             ((Action)_activeNodeRoot.Nodes[_activeNodeIndex].Tag).PrimitiveValue = 
                                                                         tb_ActionBody.Text;

@@ -17,6 +17,7 @@ namespace BuilderControls
     {
         /// <summary>
         /// Set only when a test node is selected; HandleConditionSave writes through them.
+        /// PopulateConditions moves the root to its redrawn node, and deleting the test clears it.
         /// </summary>
         private int _selectedCondIndex;
         private TreeNode _selectedCondRoot;
@@ -111,6 +112,7 @@ namespace BuilderControls
         /// </summary>
         private void HandleConditionSave(object sender, EventArgs e)
         {
+            if (_selectedCondRoot == null) return;
             _selectedCondRoot.Nodes[_selectedCondIndex].Tag = testForm1.TestFromForm();
             _selectedCondRoot.Tag = Rollup_CondTests(_selectedCondRoot);
             PopulateTests(((Condition)_selectedCondRoot.Tag).TestCol, _selectedCondRoot);
@@ -152,6 +154,8 @@ namespace BuilderControls
         {
             // The parent is captured before Remove, which detaches the node and clears its Parent.
             TreeNode temp = _selectedMenuItem.Parent;
+            // The right-click selected the deleted test, so saves wait for the next selection.
+            _selectedCondRoot = null;
             _selectedMenuItem.Remove();
             temp.Tag = Rollup_CondTests(temp);
             PopulateTests(((Condition)temp.Tag).TestCol, temp);
@@ -172,6 +176,7 @@ namespace BuilderControls
                     node = new TreeNode() {Tag = cond, Text = "Condition"};
 
                 int index = tv_Conditions.Nodes.Add(node);
+                if (_selectedCondRoot != null && _selectedCondRoot.Tag == cond) _selectedCondRoot = node;
                 PopulateTests(cond.TestCol, tv_Conditions.Nodes[index]);
                 i++;
             }

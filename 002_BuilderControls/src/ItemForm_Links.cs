@@ -25,9 +25,9 @@ namespace BuilderControls
         #region event handlers
         private void HandleLinkSave(object sender, EventArgs e)
         {
-            // Indexes outside 0 to Count-1 are ignored, for example -1 after Clear, or 3 when
-            // there are three links.
-            if (_selectedLinkIdx > _item.Links.URLCol.Count - 1 || _selectedLinkIdx < 0)
+            // Indexes outside 0 to Count-1 are ignored, for example -1 after Clear or a delete, or
+            // 3 when there are three links; so is any save while the item has no links.
+            if (_item.Links == null || _selectedLinkIdx > _item.Links.URLCol.Count - 1 || _selectedLinkIdx < 0)
                 return;
             _item.Links.URLCol[_selectedLinkIdx] = linkForm1.LinkData;
             PopulateItemLinks();
@@ -85,9 +85,12 @@ namespace BuilderControls
 
         private void mi_DeleteLink_Click(object sender, EventArgs e)
         {
-            // Removes the row recorded at the last mouse-up, then rebuilds the link collection
-            // from the rows that remain.
+            // Removes the row recorded at the last mouse-up, which is the selected link, so the
+            // selection and the editor are emptied as Clear does; then rebuilds the link
+            // collection from the rows that remain.
             lv_ItemLinks.Items.Remove(_selectedLink);
+            _selectedLinkIdx = -1;
+            linkForm1.Clear();
             Rollup_ItemLinks();
             PopulateItemLinks();
         }

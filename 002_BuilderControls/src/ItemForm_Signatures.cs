@@ -19,6 +19,7 @@ namespace BuilderControls
     {
         /// <summary>
         /// Set only when a test node is selected; HandleSignatureSave writes through them.
+        /// PopulateSignatures moves the root to its redrawn node, and deleting the test clears it.
         /// </summary>
         private int _selectedSigIndex;
         private TreeNode _selectedSigRoot;
@@ -119,7 +120,9 @@ namespace BuilderControls
             // for a specified signature, removed the specified test
             TreeNode temp = _selectedMenuItem.Parent;
             // Parent was captured before this Remove, which detaches the node and clears its
-            // Parent.
+            // Parent. The right-click selected the deleted test, so saves wait for the next
+            // selection.
+            _selectedSigRoot = null;
             _selectedMenuItem.Remove();
             temp.Tag = Rollup_SigTests(temp);
             PopulateTests(((SignatureType)temp.Tag).TestCol, temp);
@@ -132,6 +135,7 @@ namespace BuilderControls
         /// </summary>
         private void HandleSignatureSave(object sender, EventArgs e)
         {
+            if (_selectedSigRoot == null) return;
             _selectedSigRoot.Nodes[_selectedSigIndex].Tag = testForm2.TestFromForm();
 
             _selectedSigRoot.Tag = Rollup_SigTests(_selectedSigRoot);
@@ -154,6 +158,7 @@ namespace BuilderControls
                     node = new TreeNode() {Tag = sig, Text = "Signature"};
 
                 int index = tv_Signatures.Nodes.Add(node);
+                if (_selectedSigRoot != null && _selectedSigRoot.Tag == sig) _selectedSigRoot = node;
                 PopulateTests(sig.TestCol, tv_Signatures.Nodes[index]);
                 i++;
             }

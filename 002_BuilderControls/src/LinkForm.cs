@@ -15,7 +15,8 @@ namespace BuilderControls
         {
             InitializeComponent();
             // Replaces the designer's combo items with the names from Enumerations, so the list
-            // follows the library's type names.
+            // follows the library's type names, and starts on the first, so a Save before any link
+            // is loaded reads a valid type.
             PopulateComboOptions();            
         }
 
@@ -39,6 +40,7 @@ namespace BuilderControls
             {
                 cb_DocumentList.Items.Add(docItem);
             }
+            cb_DocumentList.SelectedIndex = 0;
         }
 
         private void PopulateLinkFields()

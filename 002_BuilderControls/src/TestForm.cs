@@ -1,6 +1,6 @@
 /*
- * Edits one test entry through a TestControlData snapshot kept in a static field, so every
- * TestForm instance reads and writes the same value. Each property getter first copies its
+ * Edits one test entry through a TestControlData snapshot that each TestForm keeps for itself, so
+ * two forms never read each other's values. Each property getter first copies its
  * control's current state into that snapshot and then returns it, so reading a property also syncs
  * the snapshot; setters write the snapshot, then the control. SetFromTest loads a TestA into the
  * controls, TestFromForm builds a new TestA from them, and the Save button only raises
@@ -14,7 +14,7 @@ namespace BuilderControls
 {
     public partial class TestForm : UserControl 
     {
-        private static TestControlData _tcd;
+        private TestControlData _tcd;
         
         public TestForm()
         {
@@ -200,8 +200,9 @@ namespace BuilderControls
         public void Clear()
         {
             TestNegate = false;
-            // Writes the box directly, so the snapshot's Type keeps its old value, and the
-            // TestType getter returns that value while the box stays empty.
+            // Writes the box directly and resets the snapshot's Type, so the TestType getter
+            // returns 0 while the box stays empty.
+            _tcd.Type = 0;
             tb_TestType.Text = string.Empty;
             TestCheck = string.Empty;
             TestData = string.Empty;
