@@ -6,7 +6,6 @@
  * tests; deleting a whole condition writes all root nodes back into _item.ConditionCol.
  */
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 using ConfiguratorProfileLib;
 
@@ -50,8 +49,6 @@ namespace BuilderControls
 
             if (e.Button == MouseButtons.Right)
             {
-                Point ClickPoint = new Point(e.X, e.Y);
-
                 // Empty space offers only Add Condition; a condition node offers Add Test and
                 // Delete Condition; a test node offers Add Test and Delete Test.
                 if (_selectedMenuItem == null)

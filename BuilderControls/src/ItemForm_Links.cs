@@ -7,7 +7,6 @@
 using System;
 using System.Windows.Forms;
 using ConfiguratorProfileLib;
-using System.Drawing;
 
 namespace BuilderControls
 {
@@ -107,7 +106,6 @@ namespace BuilderControls
 
             if (e.Button == MouseButtons.Right)
             {
-                new Point(e.X, e.Y);
                 cmenu_Links.Show(lv_ItemLinks, e.Location);
             }
         }

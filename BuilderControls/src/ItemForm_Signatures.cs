@@ -71,8 +71,6 @@ namespace BuilderControls
                         
             if (e.Button == MouseButtons.Right)
             {                
-                Point ClickPoint = new Point(e.X, e.Y);
-
                 if (_selectedMenuItem == null)
                 {
                     this.addSignatureToolStripMenuItem.Visible = true;
@@ -258,7 +256,7 @@ namespace BuilderControls
         /// </summary>
         private static string TestDescription(int testType)
         {
-            TestType tt = (TestType)testType;
+            TestType tt = testType;
             return string.Format("Test: {0} {1}", tt.Index, tt);
         }
     }

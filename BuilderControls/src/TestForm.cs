@@ -144,7 +144,7 @@ namespace BuilderControls
 
                 if(testData.Negate.HasValue)
                 {
-                    TestNegate = Convert.ToBoolean(testData.Negate);
+                    TestNegate = testData.Negate.Value;
                 }
                 else
                 {
