@@ -26,12 +26,12 @@ namespace BuilderControls
         /// Keyed by the status string stored on an item; PopulateItemGeneral looks _item.Status up
         /// here to get the text shown in the combo.
         /// </summary>
-        private Dictionary<string, Configurator.TestCategory> rootNodes=new Dictionary<string,Configurator.TestCategory>();
+        private Dictionary<string, Configurator.TestCategory> _categories=new Dictionary<string,Configurator.TestCategory>();
         /// <summary>
         /// Tree node under the cursor at the last mouse-up in the condition, signature or
         /// correction tree; all three menus' handlers and AddTestToSelected act on it.
         /// </summary>
-        private TreeNode _selectedMenuItem;
+        private TreeNode _selectedMenuNode;
 
         public ItemForm()
         {
@@ -50,11 +50,11 @@ namespace BuilderControls
         {
             set
             {
-                rootNodes = value;
+                _categories = value;
                 cb_ItemStatus.Items.Clear();
-                foreach (string key in rootNodes.Keys)
+                foreach (string key in _categories.Keys)
                 {
-                    ComboBoxItem cb = new ComboBoxItem(rootNodes[key].DisplayName, rootNodes[key].ItemStatus);
+                    ComboBoxItem cb = new ComboBoxItem(_categories[key].DisplayName, _categories[key].ItemStatus);
                     cb_ItemStatus.Items.Add(cb);
                 }
             }
@@ -101,7 +101,7 @@ namespace BuilderControls
             // Index fields go back to -1 so HandleLinkSave's range check ignores a save until a
             // link is selected again.
             _selectedCondIndex = -1;
-            _selectedMenuItem = null;
+            _selectedMenuNode = null;
             _selectedCondRoot = null;
             _selectedLinkIdx = -1;
             _selectedSigIndex = -1;
@@ -116,19 +116,19 @@ namespace BuilderControls
         /// </summary>
         public void AddTestToSelected(int testType)
         {
-            if(_selectedMenuItem.Tag.GetType() == typeof(TestA))
-                _selectedMenuItem = _selectedMenuItem.Parent;
+            if(_selectedMenuNode.Tag.GetType() == typeof(TestA))
+                _selectedMenuNode = _selectedMenuNode.Parent;
 
-            if (_selectedMenuItem.Tag.GetType() == typeof(Condition))
+            if (_selectedMenuNode.Tag.GetType() == typeof(Condition))
             {
-                var cond = _selectedMenuItem.Tag as Condition;
+                var cond = _selectedMenuNode.Tag as Condition;
                 AddCondTest(ref cond, testType, string.Empty);
                 Rollup_ItemConditions();
                 PopulateConditions();
             }
             else
             {
-                var sig = _selectedMenuItem.Tag as SignatureType;
+                var sig = _selectedMenuNode.Tag as SignatureType;
                 AddSigTest(ref sig, testType, string.Empty);
                 Rollup_ItemSignatures();
                 PopulateSignatures();

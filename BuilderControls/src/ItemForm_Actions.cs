@@ -61,13 +61,13 @@ namespace BuilderControls
                 {
                     if (!string.IsNullOrEmpty(action.PrimitiveValue))
                     {
-                        var length = SetContentLength(action.PrimitiveValue);
+                        var length = GetContentLength(action.PrimitiveValue);
                         content = action.PrimitiveValue.Substring(0, length);
                     }
 
-                    var node1 = new TreeNode(){ Tag = action, 
+                    var actionNode = new TreeNode(){ Tag = action, 
                                     Text = string.Format("STEP {0} : {1}", action.Step, content) };
-                    node.Nodes.Add(node1);
+                    node.Nodes.Add(actionNode);
                 }
             }
         }
@@ -76,7 +76,7 @@ namespace BuilderControls
         /// Returns the smaller of the text length and DefaultContentLength, so Substring never runs
         /// past the end; "Reboot" gives 6, a 33-character body gives 20.
         /// </summary>
-        private static int SetContentLength(string content)
+        private static int GetContentLength(string content)
         {
             if (DefaultContentLength > content.Length)
                 return content.Length;
@@ -136,27 +136,27 @@ namespace BuilderControls
         private void cmenu_Corrections_MouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button != MouseButtons.Right) return;
-            _selectedMenuItem = tv_Corrections.GetNodeAt(e.Location);
+            _selectedMenuNode = tv_Corrections.GetNodeAt(e.Location);
 
-            if (_selectedMenuItem == null)
+            if (_selectedMenuNode == null)
             {
                 this.VisibleCorrectionMenuItems(true, false, false, false);
             }
             else
             {
-                if (_selectedMenuItem.Tag.GetType() == typeof(ConfiguratorProfileLib.Option))
+                if (_selectedMenuNode.Tag.GetType() == typeof(ConfiguratorProfileLib.Option))
                 {
                     this.VisibleCorrectionMenuItems(true, true, true, false);
                 }
-                if (_selectedMenuItem.Tag.GetType() == typeof(ConfiguratorProfileLib.Action))
+                if (_selectedMenuNode.Tag.GetType() == typeof(ConfiguratorProfileLib.Action))
                 {
                     this.VisibleCorrectionMenuItems(false, false, false, true);
                 }
             }
-            this.SetActiveNodes(_selectedMenuItem);
+            this.SetActiveNodes(_selectedMenuNode);
 
             m_OldSelectNode = tv_Corrections.SelectedNode;
-            tv_Corrections.SelectedNode = _selectedMenuItem;
+            tv_Corrections.SelectedNode = _selectedMenuNode;
             cmenu_Corrections.Show(tv_Corrections, e.Location);
         }
 
@@ -235,15 +235,15 @@ namespace BuilderControls
         /// </summary>
         private void mi_ActionDelete_Click(object sender, EventArgs e)
         {
-            TreeNode temp = this._selectedMenuItem.Parent;
-            string description = ((Option)temp.Tag).Description;
-            _selectedMenuItem.Remove();
+            TreeNode optionNode = this._selectedMenuNode.Parent;
+            string description = ((Option)optionNode.Tag).Description;
+            _selectedMenuNode.Remove();
 
-            temp.Tag = Rollup_Actions(temp);
-            ((Option)temp.Tag).Description = description;
-            PopulateActions(((Option)temp.Tag).ActionCol, temp);
+            optionNode.Tag = Rollup_Actions(optionNode);
+            ((Option)optionNode.Tag).Description = description;
+            PopulateActions(((Option)optionNode.Tag).ActionCol, optionNode);
             CorrectionsRefreshDisplay();
-            tv_Corrections.SelectedNode = temp;
+            tv_Corrections.SelectedNode = optionNode;
         }
 
         /// <summary>
@@ -252,9 +252,9 @@ namespace BuilderControls
         /// </summary>
         private void mi_AddActions_Click(object sender, EventArgs e)
         {
-            var opt = (Option)_selectedMenuItem.Tag;
+            var opt = (Option)_selectedMenuNode.Tag;
             AddOptionAction(ref opt, 0, string.Empty);
-            _selectedMenuItem.Tag = opt;
+            _selectedMenuNode.Tag = opt;
             Rollup_Corrections();
             PopulateCorrections();
         }
@@ -284,9 +284,9 @@ namespace BuilderControls
         {
             // Only top-level option nodes are deleted; after removal the option list is rebuilt
             // from the remaining root nodes and redrawn.
-            if (this._selectedMenuItem.Parent != null) return;
+            if (this._selectedMenuNode.Parent != null) return;
 
-            _selectedMenuItem.Remove();
+            _selectedMenuNode.Remove();
 
             Rollup_Corrections();
             PopulateCorrections();
@@ -299,13 +299,13 @@ namespace BuilderControls
             // With no item or no Correction the tree stays empty.
             if (_item?.Correction == null) return;
 
-            foreach (Option object1 in _item.Correction.OptionCol)
+            foreach (Option option in _item.Correction.OptionCol)
             {
-                TreeNode node = new TreeNode() { Tag = object1, Text = "Option: " + object1.Description };
+                TreeNode node = new TreeNode() { Tag = option, Text = "Option: " + option.Description };
                 int index = tv_Corrections.Nodes.Add(node);
-                PopulateActions(object1.ActionCol, tv_Corrections.Nodes[index]);
+                PopulateActions(option.ActionCol, tv_Corrections.Nodes[index]);
                 // The option being edited stays the one that the boxes update, as if selected.
-                if (_activeNodeRoot != null && _activeNodeRoot.Tag == object1)
+                if (_activeNodeRoot != null && _activeNodeRoot.Tag == option)
                 {
                     SetActiveNodes(node);
                     DisableStepFields();

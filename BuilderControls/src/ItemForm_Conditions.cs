@@ -45,13 +45,13 @@ namespace BuilderControls
         {
             // Records the node under the cursor on any button; the menu only opens on the right
             // button.
-            _selectedMenuItem = tv_Conditions.GetNodeAt(e.Location);
+            _selectedMenuNode = tv_Conditions.GetNodeAt(e.Location);
 
             if (e.Button == MouseButtons.Right)
             {
                 // Empty space offers only Add Condition; a condition node offers Add Test and
                 // Delete Condition; a test node offers Add Test and Delete Test.
-                if (_selectedMenuItem == null)
+                if (_selectedMenuNode == null)
                 {
                     mi_AddCondition.Visible = true;
                     mi_DeleteCondition.Visible = false;
@@ -60,14 +60,14 @@ namespace BuilderControls
                 }
                 else
                 {
-                    if (_selectedMenuItem.Tag.GetType() == typeof(Condition))
+                    if (_selectedMenuNode.Tag.GetType() == typeof(Condition))
                     {
                         mi_AddCondition.Visible = false;
                         mi_DeleteCondition.Visible = true;
                         mi_DeleteConditionTest.Visible = false;
                         mi_AddConditionTest.Visible = true;
                     }
-                    if (_selectedMenuItem.Tag.GetType() == typeof(TestA))
+                    if (_selectedMenuNode.Tag.GetType() == typeof(TestA))
                     {
                         mi_AddCondition.Visible = false;
                         mi_DeleteCondition.Visible = false;
@@ -76,7 +76,7 @@ namespace BuilderControls
                     }
                 }
                 m_OldSelectNode = tv_Conditions.SelectedNode;
-                tv_Conditions.SelectedNode = _selectedMenuItem;
+                tv_Conditions.SelectedNode = _selectedMenuNode;
                 cmenu_Conditions.Show(tv_Conditions, e.Location);
             }
         }
@@ -126,12 +126,12 @@ namespace BuilderControls
         /// </summary>
         private void mi_AddConditionTest_Click(object sender, EventArgs e)
         {
-            if (_selectedMenuItem.Tag.GetType() == typeof(TestA))
-                _selectedMenuItem = _selectedMenuItem.Parent;
-            Condition opt = (Condition)_selectedMenuItem.Tag;
-            AddCondTest(ref opt, 0, string.Empty);
-            _selectedMenuItem.Tag = opt;
-            PopulateTests(opt.TestCol, _selectedMenuItem);
+            if (_selectedMenuNode.Tag.GetType() == typeof(TestA))
+                _selectedMenuNode = _selectedMenuNode.Parent;
+            Condition cond = (Condition)_selectedMenuNode.Tag;
+            AddCondTest(ref cond, 0, string.Empty);
+            _selectedMenuNode.Tag = cond;
+            PopulateTests(cond.TestCol, _selectedMenuNode);
         }
 
 
@@ -140,8 +140,8 @@ namespace BuilderControls
             // Only root nodes are deleted; rolling up and redrawing renumbers the labels, so
             // deleting the first of two conditions turns the remaining "OR Condition" into
             // "Condition".
-            if (_selectedMenuItem.Parent != null) return;
-            _selectedMenuItem.Remove();
+            if (_selectedMenuNode.Parent != null) return;
+            _selectedMenuNode.Remove();
             tv_Conditions.Refresh();
             Rollup_ItemConditions();
             PopulateConditions();
@@ -150,12 +150,12 @@ namespace BuilderControls
         private void mi_DeleteConditionTest_Click(object sender, EventArgs e)
         {
             // The parent is captured before Remove, which detaches the node and clears its Parent.
-            TreeNode temp = _selectedMenuItem.Parent;
+            TreeNode conditionNode = _selectedMenuNode.Parent;
             // The right-click selected the deleted test, so saves wait for the next selection.
             _selectedCondRoot = null;
-            _selectedMenuItem.Remove();
-            temp.Tag = Rollup_CondTests(temp);
-            PopulateTests(((Condition)temp.Tag).TestCol, temp);
+            _selectedMenuNode.Remove();
+            conditionNode.Tag = Rollup_CondTests(conditionNode);
+            PopulateTests(((Condition)conditionNode.Tag).TestCol, conditionNode);
         }
 
         private void PopulateConditions()

@@ -82,10 +82,10 @@ namespace BuilderControls
                 tb_ItemInstalledBy.Text = string.Empty;
 
             // An empty status leaves the combo unchanged; any other value must be a key of
-            // rootNodes, or the lookup throws.
+            // _categories, or the lookup throws.
             if (_item.Status != string.Empty)
             {
-                cb_ItemStatus.Text = rootNodes[_item.Status].DisplayName;
+                cb_ItemStatus.Text = _categories[_item.Status].DisplayName;
             }
         }
 
@@ -93,13 +93,13 @@ namespace BuilderControls
         {
             // The ID is always written, even when the box is empty.
             item.Id = tb_ItemId.Text;
-            ComboBoxItem selected_i_status = cb_ItemStatus.SelectedItem as ComboBoxItem;
+            ComboBoxItem selectedStatus = cb_ItemStatus.SelectedItem as ComboBoxItem;
             // Status is only overwritten when the selected entry is a ComboBoxItem; with nothing
             // selected, or with one of the plain strings the designer seeds, the existing status
             // stays.
-            if (selected_i_status?.Value != null)
+            if (selectedStatus?.Value != null)
             {
-                item.Status = selected_i_status.Value.ToString();
+                item.Status = selectedStatus.Value.ToString();
             }
             Item_SetDescription(ref item);
             Item_SetName(ref item);

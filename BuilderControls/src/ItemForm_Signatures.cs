@@ -57,21 +57,21 @@ namespace BuilderControls
         /// </summary>
         private void addTestToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SignatureType sig = (SignatureType)_selectedMenuItem.Tag;
+            SignatureType sig = (SignatureType)_selectedMenuNode.Tag;
             AddSigTest(ref sig, 0, string.Empty);
-            _selectedMenuItem.Tag = sig;
-            PopulateTests(sig.TestCol, _selectedMenuItem);
+            _selectedMenuNode.Tag = sig;
+            PopulateTests(sig.TestCol, _selectedMenuNode);
         }
 
         private void cmenu_Signatures_MouseUp(object sender, MouseEventArgs e)
         {
             // Records the node under the cursor on any button; the menu only opens on the right
             // button.
-            _selectedMenuItem = tv_Signatures.GetNodeAt(e.Location);
+            _selectedMenuNode = tv_Signatures.GetNodeAt(e.Location);
                         
             if (e.Button == MouseButtons.Right)
             {                
-                if (_selectedMenuItem == null)
+                if (_selectedMenuNode == null)
                 {
                     this.addSignatureToolStripMenuItem.Visible = true;
                     this.deleteSignatureToolStripMenuItem.Visible = false;
@@ -80,7 +80,7 @@ namespace BuilderControls
                 }
                 else
                 {                    
-                    if (_selectedMenuItem.Tag.GetType() == typeof(SignatureType))
+                    if (_selectedMenuNode.Tag.GetType() == typeof(SignatureType))
                     {
                         this.addSignatureToolStripMenuItem.Visible = false;
                         this.deleteTestToolStripMenuItem.Visible = false;
@@ -89,7 +89,7 @@ namespace BuilderControls
 
                     }
                     // Unlike the condition menu, a test node offers only Delete Test.
-                    if (_selectedMenuItem.Tag.GetType() == typeof(TestA))
+                    if (_selectedMenuNode.Tag.GetType() == typeof(TestA))
                     {
                         this.addSignatureToolStripMenuItem.Visible = false;
                         this.deleteTestToolStripMenuItem.Visible = true;
@@ -98,7 +98,7 @@ namespace BuilderControls
                     }
                 }
                 m_OldSelectNode = tv_Signatures.SelectedNode;
-                tv_Signatures.SelectedNode = this._selectedMenuItem;
+                tv_Signatures.SelectedNode = this._selectedMenuNode;
                 cmenu_SignatureMenu.Show(tv_Signatures, e.Location);
             }
         }
@@ -107,8 +107,8 @@ namespace BuilderControls
         {
             // Only root nodes are deleted; the collection is then rebuilt from the remaining roots
             // and redrawn, which also renumbers the OR labels.
-            if (_selectedMenuItem.Parent != null) return;
-            _selectedMenuItem.Remove();
+            if (_selectedMenuNode.Parent != null) return;
+            _selectedMenuNode.Remove();
             Rollup_ItemSignatures();
             PopulateSignatures();
         }
@@ -116,14 +116,14 @@ namespace BuilderControls
         private void deleteTestToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // for a specified signature, removed the specified test
-            TreeNode temp = _selectedMenuItem.Parent;
+            TreeNode signatureNode = _selectedMenuNode.Parent;
             // Parent was captured before this Remove, which detaches the node and clears its
             // Parent. The right-click selected the deleted test, so saves wait for the next
             // selection.
             _selectedSigRoot = null;
-            _selectedMenuItem.Remove();
-            temp.Tag = Rollup_SigTests(temp);
-            PopulateTests(((SignatureType)temp.Tag).TestCol, temp);
+            _selectedMenuNode.Remove();
+            signatureNode.Tag = Rollup_SigTests(signatureNode);
+            PopulateTests(((SignatureType)signatureNode.Tag).TestCol, signatureNode);
         }
 
         /// <summary>
