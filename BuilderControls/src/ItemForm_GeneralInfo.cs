@@ -7,7 +7,6 @@
 using System;
 using System.Windows.Forms;
 using ConfiguratorProfileLib;
-using BuilderControls;
 using Configurator;
 using Item = ConfiguratorProfileLib.Item;
 
